@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Iot.Subside;
+
+public class SubsideDomainModule : AbpModule
+{
+}
