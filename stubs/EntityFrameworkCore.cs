@@ -78,9 +78,9 @@ public static class AbpEfCoreServiceCollectionExtensions
         Action<AbpDbContextRegistrationOptions> optionsBuilder)
         where TDbContext : AbpDbContext<TDbContext>
     {
+        var name = typeof(TDbContext).GetCustomAttribute<ConnectionStringNameAttribute>().Name;
         services.AddDbContext<TDbContext>((serviceProvider, builder) =>
         {
-            var name = typeof(TDbContext).GetCustomAttribute<ConnectionStringNameAttribute>().Name;
             var connectionString = serviceProvider.GetRequiredService<IConfiguration>().GetConnectionString(name);
             serviceProvider.GetRequiredService<IOptions<AbpDbContextOptions>>().Value.ConfigureProvider(builder, connectionString);
         });
