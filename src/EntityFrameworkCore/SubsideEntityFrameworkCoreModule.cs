@@ -15,7 +15,7 @@ public class SubsideEntityFrameworkCoreModule : AbpModule
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
         // Registers the context and binds each entity to its custom repository, so
-        // WithDetailsAsync calls use the IncludeDetails overrides above.
+        // WithDetailsAsync calls use the repositories' IncludeDetails.
         context.Services.AddAbpDbContext<SubsideDbContext>(options =>
         {
             options.AddRepository<SubsideClient, SubsideClientRepository>();
